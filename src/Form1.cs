@@ -202,5 +202,171 @@ namespace _2次元熱伝導解析
 				FF[I] = System.Convert.ToSingle(((Excel.Range)xlsheet.Cells[I + 9, 2]).get_Value(Type.Missing));
 			}
 		}
+		
+		/// <summary>
+		/// Fills N with the vertex node numbers of element E and B, CC with their b and c, taken
+		/// cyclically over the three vertices. Returns twice the signed area, positive when the
+		/// vertices run counter-clockwise.
+		/// </summary>
+		private double ElementShape(int E, int[] N, double[] B, double[] CC)
+		{
+			N[0] = II[E];
+			N[1] = JJ[E];
+			N[2] = KK[E];
+			int J;
+			for (J = 0; J <= 2; J++) {
+				B[J] = (double)Y[N[(J + 1) % 3]] - Y[N[(J + 2) % 3]];
+				CC[J] = (double)X[N[(J + 2) % 3]] - X[N[(J + 1) % 3]];
+			}
+			return X[N[0]] * B[0] + X[N[1]] * B[1] + X[N[2]] * B[2];
+		}
+		
+		private void Button6_Click(object sender, System.EventArgs e)
+		{
+			TK = new float[(NP + 1), (NP + 1)];
+			TF = new float[(NP + 1)];
+			TU = new float[(NP + 1)];
+			SX = new float[(NE + 1)];
+			SY = new float[(NE + 1)];
+			SA = new float[(NE + 1)];
+			THD = new float[(NE + 1)];
+			int[] N = new int[3];
+			double[] B = new double[3];
+			double[] CC = new double[3];
+			double A;
+			double F;
+			int I;
+			int J;
+			int K;
+			// Conduction matrix of each element, C*H/(4*area)*(b*bT + c*cT), added into TK.
+			for (I = 1; I <= NE; I++) {
+				A = ElementShape(I, N, B, CC);
+				F = C[MM[I]] * H[MM[I]] / (2 * Math.Abs(A));
+				for (J = 0; J <= 2; J++) {
+					for (K = 0; K <= 2; K++) {
+						TK[N[J], N[K]] += (float)(F * (B[J] * B[K] + CC[J] * CC[K]));
+					}
+				}
+			}
+			for (I = 1; I <= NF; I++) {
+				TF[IFT[I]] += FF[I];
+			}
+			// A fixed temperature moves its column to the right-hand side, and its row then only
+			// says TU(K) = BC(I).
+			for (I = 1; I <= NB; I++) {
+				K = IB[I];
+				for (J = 1; J <= NP; J++) {
+					TF[J] -= TK[J, K] * BC[I];
+					TK[J, K] = 0;
+					TK[K, J] = 0;
+				}
+				TK[K, K] = 1;
+				TF[K] = BC[I];
+			}
+			// Gaussian elimination, then back substitution.
+			for (K = 1; K <= NP; K++) {
+				for (I = K + 1; I <= NP; I++) {
+					F = TK[I, K] / TK[K, K];
+					if (F == 0)
+						continue;
+					for (J = K; J <= NP; J++) {
+						TK[I, J] = (float)(TK[I, J] - F * TK[K, J]);
+					}
+					TF[I] = (float)(TF[I] - F * TF[K]);
+				}
+			}
+			for (I = NP; I >= 1; I--) {
+				F = TF[I];
+				for (J = I + 1; J <= NP; J++) {
+					F -= TK[I, J] * TU[J];
+				}
+				TU[I] = (float)(F / TK[I, I]);
+			}
+			// Heat flux of each element, -C times the temperature gradient, its size and direction.
+			for (I = 1; I <= NE; I++) {
+				A = ElementShape(I, N, B, CC);
+				SX[I] = (float)(-C[MM[I]] * (B[0] * TU[N[0]] + B[1] * TU[N[1]] + B[2] * TU[N[2]]) / A);
+				SY[I] = (float)(-C[MM[I]] * (CC[0] * TU[N[0]] + CC[1] * TU[N[1]] + CC[2] * TU[N[2]]) / A);
+				SA[I] = (float)Math.Sqrt(SX[I] * SX[I] + SY[I] * SY[I]);
+				// Adding 0 turns a negative zero into zero, so that a flux along -x reads 180, not -180.
+				THD[I] = (float)(Math.Atan2(SY[I] + 0.0, SX[I]) * 180 / Math.PI);
+			}
+		}
+		
+		private void Button8_Click(object sender, System.EventArgs e)
+		{
+			
+			try {
+				xlsheet = (Excel.Worksheet)xlApp.Worksheets[6];
+			} catch (Exception) {
+				Microsoft.VisualBasic.Interaction.MsgBox("Excelが開かれていません.Excelを開いて再度実行してください。", Microsoft.VisualBasic.MsgBoxStyle.OkOnly, null);
+				return;
+			}
+			// Number of isotherm divisions: levels at min + K*(max - min)/N for K = 1 to N - 1.
+			int N = System.Convert.ToInt32(TextBox1.Text);
+			float TMAX = TU[1];
+			float TMIN = TU[1];
+			int I;
+			for (I = 2; I <= NP; I++) {
+				if (TU[I] > TMAX)
+					TMAX = TU[I];
+				if (TU[I] < TMIN)
+					TMIN = TU[I];
+			}
+			Label15.Text = System.Convert.ToString(TMAX);
+			Label16.Text = System.Convert.ToString(TMIN);
+			// Row 1 is left for headings. Nodes in columns A and B, elements in D to H.
+			for (I = 1; I <= NP; I++) {
+				((Excel.Range)xlsheet.Cells[I + 1, 1]).set_Value(Type.Missing, I);
+				((Excel.Range)xlsheet.Cells[I + 1, 2]).set_Value(Type.Missing, TU[I]);
+			}
+			for (I = 1; I <= NE; I++) {
+				((Excel.Range)xlsheet.Cells[I + 1, 4]).set_Value(Type.Missing, I);
+				((Excel.Range)xlsheet.Cells[I + 1, 5]).set_Value(Type.Missing, SX[I]);
+				((Excel.Range)xlsheet.Cells[I + 1, 6]).set_Value(Type.Missing, SY[I]);
+				((Excel.Range)xlsheet.Cells[I + 1, 7]).set_Value(Type.Missing, SA[I]);
+				((Excel.Range)xlsheet.Cells[I + 1, 8]).set_Value(Type.Missing, THD[I]);
+			}
+			// Isotherms in columns J to N, one row a segment: level, X1, Y1, X2, Y2 in mm. A level
+			// crosses an edge where exactly one of its two end nodes lies below it.
+			int[] ND = new int[3];
+			float[] PX = new float[2];
+			float[] PY = new float[2];
+			int ROW = 2;
+			int K;
+			int J;
+			int M;
+			int P;
+			int Q;
+			float T;
+			float S;
+			for (K = 1; K <= N - 1; K++) {
+				T = TMIN + K * (TMAX - TMIN) / N;
+				for (I = 1; I <= NE; I++) {
+					ND[0] = II[I];
+					ND[1] = JJ[I];
+					ND[2] = KK[I];
+					M = 0;
+					for (J = 0; J <= 2; J++) {
+						P = ND[J];
+						Q = ND[(J + 1) % 3];
+						if ((TU[P] < T) != (TU[Q] < T)) {
+							S = (T - TU[P]) / (TU[Q] - TU[P]);
+							PX[M] = (X[P] + S * (X[Q] - X[P])) * 1000;
+							PY[M] = (Y[P] + S * (Y[Q] - Y[P])) * 1000;
+							M++;
+						}
+					}
+					if (M == 2) {
+						((Excel.Range)xlsheet.Cells[ROW, 10]).set_Value(Type.Missing, T);
+						((Excel.Range)xlsheet.Cells[ROW, 11]).set_Value(Type.Missing, PX[0]);
+						((Excel.Range)xlsheet.Cells[ROW, 12]).set_Value(Type.Missing, PY[0]);
+						((Excel.Range)xlsheet.Cells[ROW, 13]).set_Value(Type.Missing, PX[1]);
+						((Excel.Range)xlsheet.Cells[ROW, 14]).set_Value(Type.Missing, PY[1]);
+						ROW++;
+					}
+				}
+			}
+		}
 	}
 }

@@ -126,7 +126,7 @@ namespace _2次元熱伝導解析
 			this.Label2.Name = "Label2";
 			this.Label2.Size = new System.Drawing.Size(48, 16);
 			this.Label2.TabIndex = 1;
-			this.Label2.Text = "要素数";
+			this.Label2.Text = "材料数";
 			//
 			//Button2
 			//
